@@ -45,7 +45,7 @@ namespace FilterMetrics
             }
 
             // Uses Equals rather than ==, so the comparison follows the Equals of MediaType.
-            return o.FileType.Equals(GetMediaType());
+            return o.MediaFileType.Equals(GetMediaType());
         }
     }
 }

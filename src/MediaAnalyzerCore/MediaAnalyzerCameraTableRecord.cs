@@ -109,9 +109,9 @@ namespace MediaAnalyzerCore {
         mediaAnalyzerCameraTableRecord.CameraId = (int)data[StringResources.StringResources.GetString(980)];
         mediaAnalyzerCameraTableRecord.CameraDateTime = (DateTime)data[StringResources.StringResources.GetString(1002)];
         mediaAnalyzerCameraTableRecord.CameraName = (string)data[StringResources.StringResources.GetString(1036)];
-        // Only a type value whose text is exactly "0" means Normal; every other value, including
-        // null (which converts to an empty string), becomes PTZ.
-        mediaAnalyzerCameraTableRecord.CameraType = ((Convert.ToString(data[StringResources.StringResources.GetString(1062)], CultureInfo.InvariantCulture) == "0") ? CameraType.Normal : CameraType.PTZ);
+        // Only a type value whose text is exactly "0" means UsbCamera; every other value, including
+        // null (which converts to an empty string), becomes IPCamera.
+        mediaAnalyzerCameraTableRecord.CameraType = ((Convert.ToString(data[StringResources.StringResources.GetString(1062)], CultureInfo.InvariantCulture) == "0") ? CameraType.UsbCamera : CameraType.IPCamera);
         mediaAnalyzerCameraTableRecord.Status = StringResources.StringResources.GetString(1088);
         return mediaAnalyzerCameraTableRecord;
       });
@@ -128,7 +128,7 @@ namespace MediaAnalyzerCore {
         mediaAnalyzerCameraTableRecord.CameraId = (int)data[StringResources.StringResources.GetString(1106)];
         mediaAnalyzerCameraTableRecord.CameraDateTime = (DateTime)data[StringResources.StringResources.GetString(1002)];
         mediaAnalyzerCameraTableRecord.CameraName = (string)data[StringResources.StringResources.GetString(1114)];
-        mediaAnalyzerCameraTableRecord.CameraType = ((Convert.ToString(data[StringResources.StringResources.GetString(1062)], CultureInfo.InvariantCulture) == "0") ? CameraType.Normal : CameraType.PTZ);
+        mediaAnalyzerCameraTableRecord.CameraType = ((Convert.ToString(data[StringResources.StringResources.GetString(1062)], CultureInfo.InvariantCulture) == "0") ? CameraType.UsbCamera : CameraType.IPCamera);
         mediaAnalyzerCameraTableRecord.Status = StringResources.StringResources.GetString(1140);
         return mediaAnalyzerCameraTableRecord;
       });

@@ -50,11 +50,10 @@ namespace MediaFileDateFilterAdapters
         /// </summary>
         public override string GetQueryCondition()
         {
-            // Only the start is truncated to midnight, and the end keeps its time of day, so the
-            // SQL range can be narrower than Check. For example, with an end of 2 Jan 00:00, SQL
-            // leaves out a row from 2 Jan 18:00 that Check accepts. K adds the offset only for
-            // Local or Utc kinds, which affects how the text compares.
-            return String.Format(System.Globalization.CultureInfo.InvariantCulture, "({0} >= '{1}' AND {0} <= '{2}')", this.ColumnName, m_Filter.AllowedStartDate.Date.ToString("yyyy-MM-ddTHH:mm:ss.fffK", System.Globalization.CultureInfo.InvariantCulture), m_Filter.AllowedEndDate.ToString("yyyy-MM-ddTHH:mm:ss.fffK", System.Globalization.CultureInfo.InvariantCulture)) + " COLLATE NOCASE"; //$NON-NLS-1$
+            // Whole days on both ends, as in Check: the start is truncated to midnight and the end
+            // runs to the last millisecond of its day. K adds the offset only for Local or Utc
+            // kinds, which affects how the text compares.
+            return String.Format(System.Globalization.CultureInfo.InvariantCulture, "({0} >= '{1}' AND {0} <= '{2}')", this.ColumnName, m_Filter.AllowedStartDate.Date.ToString("yyyy-MM-ddTHH:mm:ss.fffK", System.Globalization.CultureInfo.InvariantCulture), m_Filter.AllowedEndDate.Date.AddTicks(TimeSpan.TicksPerDay - 1).ToString("yyyy-MM-ddTHH:mm:ss.fffK", System.Globalization.CultureInfo.InvariantCulture)) + " COLLATE NOCASE"; //$NON-NLS-1$
         }
         #endregion
 
