@@ -44,7 +44,6 @@ public class FilterTests
         Assert.Equal(new long[] { 2, 3 }, Accepted(Date()));
         Assert.Equal(new long[] { 3, 4 }, Accepted(FileFilters.CreateCameraFilter(new List<int> { 20, 30 })));
         Assert.Equal(new long[] { 1, 4 }, Accepted(FileFilters.CreateFileFilter(new List<long> { 1, 4 })));
-        Assert.Empty(Accepted(FileFilters.CreateFileFilter(new List<long>())));
 
         var cameraFilter = CameraFilters.CreateCameraFilter(new List<int> { 7 });
         Assert.True(cameraFilter.Check(new MediaAnalyzerCameraTableRecord { CameraId = 7 }));

@@ -22,11 +22,17 @@ namespace MetadataStore.FBDB
             m_QueryFormat = queryFormat;
         }
 
+        /// <summary>
+        /// Joins the results of the two filters for a given object.
+        /// </summary>
         public bool Check(IFilter<T> firstFilter, IFilter<T> secondFilter, T o)
         {
             return m_Check(firstFilter, secondFilter, o);
         }
 
+        /// <summary>
+        /// Joins the two filters' WHERE fragments into one.
+        /// </summary>
         public string GetQueryCondition(string firstCondition, string secondCondition)
         {
             return String.Format(CultureInfo.InvariantCulture, m_QueryFormat, firstCondition, secondCondition);
