@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 
 namespace CameraRecordFilterAdapters
 {
@@ -64,7 +63,7 @@ namespace CameraRecordFilterAdapters
             // CameraRecordIdFilter. Check alone would work with any filter.
             var allowedCameraIds = ((CameraRecordIdFilter)m_Filter).GetCameraIds();
             // Ids are integers, so no quoting is needed. For example, {3, 7} gives "3, 7".
-            return String.Join(separator, allowedCameraIds.Select(c => c).ToList());
+            return String.Join(separator, allowedCameraIds);
         }
         #endregion
 

@@ -99,7 +99,6 @@ namespace MediaAnalyzerCore {
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     private static void AddCamerasFromSecondTable(List<MediaAnalyzerCore.MediaAnalyzerCameraTableRecord> list) {
-      List<MediaAnalyzerCore.MediaAnalyzerCameraTableRecord> list2 = list;
       // Select is lazy, so the rows are converted only when AddRange enumerates them; a conversion
       // error surfaces at that call.
       IEnumerable<MediaAnalyzerCore.MediaAnalyzerCameraTableRecord> collection = Enumerable.Select<DataRow, MediaAnalyzerCore.MediaAnalyzerCameraTableRecord>(Enumerable.Cast<DataRow>(MediaAnalyzerCore.MediaAnalyzerCameraTableRecord.QueryRows(StringResources.StringResources.GetString(362))), delegate(DataRow data) {
@@ -115,12 +114,11 @@ namespace MediaAnalyzerCore {
         mediaAnalyzerCameraTableRecord.Status = StringResources.StringResources.GetString(1088);
         return mediaAnalyzerCameraTableRecord;
       });
-      list2.AddRange(collection);
+      list.AddRange(collection);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     private static void AddCamerasFromFirstTable(List<MediaAnalyzerCore.MediaAnalyzerCameraTableRecord> list) {
-      List<MediaAnalyzerCore.MediaAnalyzerCameraTableRecord> list2 = list;
       // Same mapping as the second table, but the id and name come from differently named columns
       // and the Status text differs.
       IEnumerable<MediaAnalyzerCore.MediaAnalyzerCameraTableRecord> collection = Enumerable.Select<DataRow, MediaAnalyzerCore.MediaAnalyzerCameraTableRecord>(Enumerable.Cast<DataRow>(MediaAnalyzerCore.MediaAnalyzerCameraTableRecord.QueryRows(StringResources.StringResources.GetString(648))), delegate(DataRow data) {
@@ -132,7 +130,7 @@ namespace MediaAnalyzerCore {
         mediaAnalyzerCameraTableRecord.Status = StringResources.StringResources.GetString(1140);
         return mediaAnalyzerCameraTableRecord;
       });
-      list2.AddRange(collection);
+      list.AddRange(collection);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

@@ -137,7 +137,7 @@ namespace MediaAnalyzerCore {
 
       [MethodImpl(MethodImplOptions.NoInlining)]
       set {
-        this.FileType = (long)((int)value);
+        this.FileType = (int)value;
       }
     }
 

@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 
 namespace MediaFileCameraFilterAdapters
 {
@@ -62,7 +61,7 @@ namespace MediaFileCameraFilterAdapters
             // Only a wrapped MediaFileCameraIdFilter can produce SQL. Any other inner filter
             // throws here.
             var allowedCameraIds = ((MediaFileCameraIdFilter)m_Filter).GetCameraIds();
-            return String.Join(separator, allowedCameraIds.Select(c => c).ToList());
+            return String.Join(separator, allowedCameraIds);
         }
         #endregion
 

@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 
 namespace MediaFileIdFilterAdapters
 {
@@ -61,7 +60,7 @@ namespace MediaFileIdFilterAdapters
             var allowedFileIds = ((MediaFileIdFilter)m_Filter).GetFileIds();
             // For example, {10, 42} gives "10, 42". Numbers are written with the invariant format
             // and no quotes.
-            return String.Join<long>(separator, allowedFileIds.Select(c => c).ToList());
+            return String.Join<long>(separator, allowedFileIds);
         }
         #endregion
 

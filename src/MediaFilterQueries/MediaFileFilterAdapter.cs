@@ -31,15 +31,10 @@ namespace MediaFilterQueries {
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public override string GetQueryCondition() {
-      CultureInfo invariantCulture = CultureInfo.InvariantCulture;
-      string text = StringResources.StringResources.GetString(340);
-      object[] array = new object[2];
-      array[0] = this.ColumnName;
       // The cast assumes the wrapped filter is a MediaTypeFilter; any other filter throws
       // InvalidCastException when a condition is requested.
-      array[1] = (int)((MediaTypeFilter)this.innerFilter).GetMediaType();
       // Invariant culture keeps the media type number formatted the same on every machine locale.
-      return string.Format(invariantCulture, text, array);
+      return string.Format(CultureInfo.InvariantCulture, StringResources.StringResources.GetString(340), this.ColumnName, (int)((MediaTypeFilter)this.innerFilter).GetMediaType());
     }
   }
 }
