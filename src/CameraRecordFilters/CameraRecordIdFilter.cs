@@ -15,7 +15,7 @@ namespace CameraRecordFilters
         /// Holds the caller's collection without copying it, so its contents can change after
         /// construction.
         /// </summary>
-        private ICollection<int> _cameraId;
+        private ICollection<int> _cameraIds;
         public CameraRecordIdFilter(ICollection<int> cameraIds)
         {
             SetCameraIds(cameraIds);
@@ -26,7 +26,7 @@ namespace CameraRecordFilters
         /// </summary>
         public ICollection<int> GetCameraIds()
         {
-            return _cameraId;
+            return _cameraIds;
         }
 
         /// <summary>
@@ -34,7 +34,7 @@ namespace CameraRecordFilters
         /// </summary>
         private void SetCameraIds(ICollection<int> cameraIds)
         {
-            _cameraId = cameraIds;
+            _cameraIds = cameraIds;
         }
         /// <summary>
         /// Check MediaAnalyzerCameraTableRecord

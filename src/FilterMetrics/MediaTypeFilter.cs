@@ -13,7 +13,7 @@ namespace FilterMetrics
         /// <summary>
         /// Set only once, in the constructor, because the setter is private.
         /// </summary>
-        private MediaType _fileType;
+        private MediaType _mediaType;
         public MediaTypeFilter(MediaType allowedMediaType)
         {
             SetMediaType(allowedMediaType);
@@ -24,7 +24,7 @@ namespace FilterMetrics
         /// </summary>
         public MediaType GetMediaType()
         {
-            return _fileType;
+            return _mediaType;
         }
 
         /// <summary>
@@ -32,7 +32,7 @@ namespace FilterMetrics
         /// </summary>
         private void SetMediaType(MediaType allowedMediaType)
         {
-            _fileType = allowedMediaType;
+            _mediaType = allowedMediaType;
         }
         /// <summary>
         /// Check MediaFile

@@ -136,11 +136,11 @@ namespace MediaAnalyzerCore {
     [MethodImpl(MethodImplOptions.NoInlining)]
     private static DataRowCollection QueryRows(string statement) {
       IDMLManager defaultDMLManager = ApplicationDatabaseManager.GetDMLManager();
-      using (SQLiteCommand sQLiteCommand = new SQLiteCommand()) {
-        sQLiteCommand.CommandText = statement;
+      using (SQLiteCommand command = new SQLiteCommand()) {
+        command.CommandText = statement;
         // Only the first table of the filled DataSet is read, so the statement is expected to
         // return one result set.
-        DataSet dataSet = defaultDMLManager.FillDataSet(sQLiteCommand);
+        DataSet dataSet = defaultDMLManager.FillDataSet(command);
         DataTable dataTable = dataSet.Tables[0];
         // The rows stay usable after the command is disposed because they live in the DataTable,
         // not in the command.

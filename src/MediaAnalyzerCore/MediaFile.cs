@@ -192,15 +192,15 @@ namespace MediaAnalyzerCore {
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     private static DateTime ToDateTime(IList<int> time) {
-      int num = time[0];
-      int num2 = time[1];
-      int num3 = time[2];
-      int num4 = time[3];
-      int num5 = time[4];
-      int num6 = time[5];
+      int month = time[0];
+      int day = time[1];
+      int year = time[2];
+      int hour = time[3];
+      int minute = time[4];
+      int second = time[5];
       // The list order is month, day, year, but the DateTime constructor takes year, month, day,
       // so the first three values are reordered here.
-      return new DateTime(num3, num, num2, num4, num5, num6);
+      return new DateTime(year, month, day, hour, minute, second);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

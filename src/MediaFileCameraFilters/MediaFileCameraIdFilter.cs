@@ -11,7 +11,7 @@ namespace MediaFileCameraFilters
     /// </summary>
     internal sealed class MediaFileCameraIdFilter : IFilter<MediaFile>
     {
-        private ICollection<int> _cameraId;
+        private ICollection<int> _cameraIds;
         public MediaFileCameraIdFilter(ICollection<int> cameraIds)
         {
             SetCameraIds(cameraIds);
@@ -22,7 +22,7 @@ namespace MediaFileCameraFilters
         /// </summary>
         public ICollection<int> GetCameraIds()
         {
-            return _cameraId;
+            return _cameraIds;
         }
 
         /// <summary>
@@ -32,7 +32,7 @@ namespace MediaFileCameraFilters
         {
             // This is public, so the allowed ids can be replaced after construction, and the
             // adapter's next query reflects the new ids.
-            _cameraId = cameraIds;
+            _cameraIds = cameraIds;
         }
         /// <summary>
         /// Check MediaFile

@@ -14,7 +14,7 @@ namespace MediaFileIdFilters
         /// <summary>
         /// Holds the caller's collection by reference.
         /// </summary>
-        private ICollection<long> _fileId;
+        private ICollection<long> _fileIds;
         public MediaFileIdFilter(ICollection<long> fileIds)
         {
             SetFileIds(fileIds);
@@ -25,7 +25,7 @@ namespace MediaFileIdFilters
         /// </summary>
         public ICollection<long> GetFileIds()
         {
-            return _fileId;
+            return _fileIds;
         }
 
         /// <summary>
@@ -33,7 +33,7 @@ namespace MediaFileIdFilters
         /// </summary>
         private void SetFileIds(ICollection<long> fileIds)
         {
-            _fileId = fileIds;
+            _fileIds = fileIds;
         }
         /// <summary>
         /// Check MediaFile

@@ -13,8 +13,8 @@ namespace MediaFilterQueries {
     private readonly MetadataStore.IFilter<MediaAnalyzerCore.MediaFile> innerFilter;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public MediaFileFilterAdapter(MetadataStore.IFilter<MediaAnalyzerCore.MediaFile> o) {
-      this.innerFilter = o;
+    public MediaFileFilterAdapter(MetadataStore.IFilter<MediaAnalyzerCore.MediaFile> filter) {
+      this.innerFilter = filter;
     }
 
     public override string ColumnName {
