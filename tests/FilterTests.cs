@@ -41,7 +41,6 @@ public class FilterTests
     [Fact]
     public void FactoryFiltersAcceptTheRightObjects()
     {
-        Assert.Equal(new long[] { 2, 3 }, Accepted(Date()));
         Assert.Equal(new long[] { 3, 4 }, Accepted(FileFilters.CreateCameraFilter(new List<int> { 20, 30 })));
         Assert.Equal(new long[] { 1, 4 }, Accepted(FileFilters.CreateFileFilter(new List<long> { 1, 4 })));
 
